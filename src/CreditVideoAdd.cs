@@ -96,10 +96,10 @@ public class CreditVideoAdd : MonoBehaviour
                 AdNotAvaliable.SetActive(false);
             }
 
-            else if (difference.Seconds < 10)
+            else if (difference.TotalSeconds < 10)
             {
-                // The button stays locked while the Seconds part is under 10. Four seconds after
-                // the finish, the label reads "0:6".
+                // The button stays locked while under 10 s have passed. Four seconds after the
+                // finish, the label reads "0:6".
                 spin.SetActive(false);
                 Ad_Check = false;
                 Timer.SetActive(true);

@@ -57,9 +57,8 @@ public class CreditStaticAd : MonoBehaviour
 			DateTime CheckTime = DateTime.Now;
 			TimeSpan difference = CheckTime.Subtract(OldDate);
 
-			// This compares the Minutes and Seconds parts of the span, not the total time. Three
-			// seconds after the press the label reads "0:7", and once Seconds reaches 10 it reads
-			// "Free".
+			// Three seconds after the press the label reads "0:7", and once 10 s have passed it
+			// reads "Free".
 			if (difference.Minutes > 1)
 			{
 				spin.SetActive(true);
@@ -67,7 +66,7 @@ public class CreditStaticAd : MonoBehaviour
 				Ad_Check = true;
 			}
 
-			else if (difference.Seconds < 10)
+			else if (difference.TotalSeconds < 10)
 			{
 				spin.SetActive(false);
 				Timer.SetActive(true);
