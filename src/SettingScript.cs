@@ -33,7 +33,6 @@ if(count==0)
 TriggerPick3Pick.SW = true;
 TriggerPick2Pick.SW=true;
 TriggerPick.SW=true;
-// Set true here and then false below within the same step, so it ends false.
 DropTrigger.SW = true;
 TriggerPickLevel5.SW=true;
 LevelComplete.SW = true;
@@ -63,7 +62,6 @@ Truck1.GetComponent<RCCCarControllerV2>().useAccelerometerForSteer=false;
 S.SetActive(false);
 T.SetActive(true);
 B.SetActive(false);
-DropTrigger.SW = false;
 count++;
 }
 
@@ -78,7 +76,7 @@ Brake.GetComponent<Animation>().Play("BRAKEAnim1");
 TriggerPick3Pick.SW = false;
 TriggerPick2Pick.SW=false;
 TriggerPick.SW=false;
-
+DropTrigger.SW = false;
 LevelComplete.SW = false;
 LevelPannelScrpt.SW=false;
 TriggerPickLevel5.SW = false;
