@@ -1,5 +1,6 @@
 // Stand-in for the video ad placements service (UnityEngine.Monetization): no network; a placement
-// is ready once the service is initialised and while the device is online.
+// is ready once the service is initialised (the SDK refuses an empty game id) and while the device
+// is online.
 namespace UnityEngine.Monetization
 {
     public class PlacementContent
@@ -22,6 +23,7 @@ namespace UnityEngine.Monetization
 
         public static void Initialize(string gameId, bool testMode)
         {
+            if (string.IsNullOrEmpty(gameId)) { Debug.Log("Monetization initialisation failed: empty game id"); return; }
             initialized = true;
             Debug.Log("Monetization initialised " + gameId);
         }
