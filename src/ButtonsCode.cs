@@ -74,12 +74,13 @@ public class ButtonsCode : MonoBehaviour {
 	}
 
     /// <summary>
-    /// This resume does not unpause AudioListener, so audio stays muted after it.
+    /// Free-mode resume brings the audio back with the bus controller and time.
     /// </summary>
     public void FreeModeResume()
     {
         AudioSource.PlayClipAtPoint(Click, transform.position);
 
+        AudioListener.pause = false;
         Bus.GetComponent<RCCCarControllerV2>().enabled = true;
 		
 		FreeModePausePannel.SetActive(false);

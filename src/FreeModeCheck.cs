@@ -13,7 +13,7 @@ public class FreeModeCheck : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        FreeMode_Check = false;
+        FreeMode_Check = true;
     }
 
     // Update is called once per frame
