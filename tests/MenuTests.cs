@@ -78,7 +78,7 @@ public class MenuTests
     static void NewWorld()
     {
         Engine.Reset();
-        Make<GambitAdsManager>();
+        Make<GambitAdsManager>().unityID = "unity";
         loads = 0;
         Engine.Scenes["Environment"] = Environment;
         foreach (FieldInfo f in typeof(Levels).GetFields(BindingFlags.Public | BindingFlags.Static)) f.SetValue(null, false);
