@@ -18,8 +18,7 @@ JustOnce=true;
 
 void OnTriggerStay (Collider col)
 {
-// Stay checks tag "Players" while exit checks "Player"; both tags must match the intended objects.
-if (col.gameObject.tag =="Players")
+if (col.gameObject.tag =="Player")
 	{
 	// Camera flag is cleared only on the first stay frame, so MessageOff can restore it later.
 	if(JustOnce){

@@ -177,13 +177,11 @@ public class TriggerPick : MonoBehaviour
             Man.SetActive(false);
             DummyMan.SetActive(true);
             Invoke("t6", 1.0f);
+            Invoke("t7", 2.1f);
             pick = false;
 
         }
     }
-    /// <summary>
-    /// Nothing in this class schedules t7, so the front-camera handoff never runs from here.
-    /// </summary>
     void t7()
     {
         print("Pick");

@@ -1,0 +1,23 @@
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.Analytics;
+
+public class PlayerPref9 : MonoBehaviour
+{
+    private void OnTriggerEnter(Collider col)
+    {
+        if (col.gameObject.tag == "Player")
+        {
+            AnalyticsResult analyticsResult;
+            string eventName = "Level9";
+
+            var eventData = new Dictionary<string, object>{
+                    {"Level9Complete","Complete"},
+                      };
+            analyticsResult = Analytics.CustomEvent(eventName, eventData);
+
+
+            PlayerPrefs.SetInt("Lock10", 1);
+        }
+    }
+}
