@@ -40,7 +40,7 @@ public class PlayTests : IDisposable
     static bool Driven(GameObject bus) => bus.GetComponent<RCCCarControllerV2>().enabled;
     static bool Playing(GameObject go, string clip) => go.GetComponent<Animation>().IsPlaying(clip);
     static bool Walks(params GameObject[] g) => g.All(x => x.GetComponent<Traffic>().enabled);
-    static void Ads() => new GameObject().AddComponent<GambitAdsManager>();
+    static void Ads() => new GameObject().AddComponent<GambitAdsManager>().unityID = "unity";
 
     readonly System.IO.StringWriter log = new System.IO.StringWriter();
     readonly System.IO.TextWriter console = Console.Out;
