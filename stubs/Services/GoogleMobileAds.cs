@@ -15,20 +15,13 @@ namespace GoogleMobileAds.Api
 
     public class AdSize
     {
-        public readonly int width, height;
-
-        AdSize(int width, int height) { this.width = width; this.height = height; }
-
-        public static readonly AdSize Banner = new AdSize(320, 50);
-        public static readonly AdSize MediumRectangle = new AdSize(300, 250);
+        public static readonly AdSize Banner = new AdSize();
+        public static readonly AdSize MediumRectangle = new AdSize();
     }
 
     public class CustomNativeEventArgs : EventArgs { }
 
-    public class AdFailedToLoadEventArgs : EventArgs
-    {
-        public string Message;
-    }
+    public class AdFailedToLoadEventArgs : EventArgs { }
 
     public static class MobileAds
     {
