@@ -64,7 +64,7 @@ static class Program
     // The scene: only the objects this run needs, wired as the scene would wire them.
     static void BuildEnvironment()
     {
-        Engine.Wire(new GameObject("AdsManager").AddComponent<GambitAdsManager>());
+        Engine.Wire(new GameObject("AdsManager").AddComponent<GambitAdsManager>()).unityID = "game-id";
 
         levels = Enumerable.Range(1, 20).Select(n => new GameObject("Level" + n)).ToArray();
         foreach (GameObject level in levels) level.SetActive(false);
