@@ -66,6 +66,7 @@ public class ADSBanner : MonoBehaviour
             ADS2_B.SetActive(false);
             ADS3.SetActive(false);
             ADS3_B.SetActive(false);
+            Invoke(nameof(T2), 5f);
         }
         else if (!CheckAppInstallation("com.talmetro.racing.ferocity.apps"))
         {
@@ -92,6 +93,7 @@ public class ADSBanner : MonoBehaviour
             ADS2_B.SetActive(false);
             ADS3.SetActive(false);
             ADS3_B.SetActive(false);
+            Invoke(nameof(T3), 5f);
         }
         else  if (!CheckAppInstallation("com.lf.Cargo.Trailer.Transporter.free.apps"))
         {
@@ -118,6 +120,7 @@ public class ADSBanner : MonoBehaviour
             ADS2_B.SetActive(false);
             ADS3.SetActive(false);
             ADS3_B.SetActive(false);
+            Invoke(nameof(T1), 5f);
         }
         else if (!CheckAppInstallation("com.talmetro.car.design.mechanic.shop.apps"))
         {

@@ -37,8 +37,8 @@ public class CreditVideoAdd : MonoBehaviour
     {
         if (Ad_Check)
         {
-            // This is cleared before Show so further presses do nothing while the ad runs, and
-            // TimeCheck sets it back.
+            // This is cleared before Show so further presses do nothing while the ad runs; a
+            // skipped or failed result, or TimeCheck, sets it back.
             Ad_Check = false;
 
             ShowOptions options = new ShowOptions();
@@ -63,9 +63,11 @@ public class CreditVideoAdd : MonoBehaviour
                 break;
             case ShowResult.Skipped:
                 Debug.Log("Ad Skipped");
+                Ad_Check = true;
                 break;
             case ShowResult.Failed:
                 Debug.Log("Ad failed");
+                Ad_Check = true;
                 AdNotAvaliable.SetActive(true);
                 break;
         }

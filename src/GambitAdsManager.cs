@@ -473,7 +473,7 @@ public class GambitAdsManager : MonoBehaviour
     {
         if (IsInternetConnection() && CheckInitialization())
         {
-            if (interstitial.IsLoaded())
+            if (interstitial != null && interstitial.IsLoaded())
             {
                 ShowInterstitial();
             }

@@ -52,6 +52,7 @@ RestartCode.Cam = false;
 KMH.GetComponent<Image>().enabled = false;
 KLabel.GetComponent<Text>().enabled = false;
 
+Needle.SetActive(true);
 N1.GetComponent<Image>().enabled = false;
 N2.GetComponent<Image>().enabled = true;
 

@@ -9,12 +9,11 @@ public GameObject Red,RedCollider,Yellow,Green,T1,T2,L;
 		Y = true;
 	Red.SetActive (true);
 	RedCollider.SetActive (true);
-	
+		// One cycle from the start: yellow after 3 seconds.
+		Invoke ("t1",3f);
 }
 	// Update is called once per frame
 	void Update () {
-		// Schedules a new t1 every frame, so the light sequence keeps being queued and rerun.
-		Invoke ("t1",3f);
 }
 	/// <summary>
 	/// Red off, yellow on, then green after 1 second.

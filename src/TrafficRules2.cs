@@ -9,13 +9,12 @@ public GameObject Red,RedCollider,Yellow,Green,T1,T2;
 		Y = true;
 	Red.SetActive (true);
 	RedCollider.SetActive (true);
-	
+		// One cycle from the start, same as in TrafficRules.
+		Invoke ("t1",3f);
 }
 	// Update is called once per frame
 	void Update () {
 	
-		// Queued every frame, same as in TrafficRules.
-		Invoke ("t1",3f);
 }
 	void t1()
     {

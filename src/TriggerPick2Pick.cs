@@ -179,7 +179,6 @@ public class TriggerPick2Pick : MonoBehaviour
             Man.SetActive(false);
             DummyMan.SetActive(true);
             Invoke("t6", 1.0f);
-            // t7 here only clears CheckCam and does not switch to the front camera.
             Invoke("t7", 2.1f);
             pick = false;
 
@@ -190,6 +189,7 @@ public class TriggerPick2Pick : MonoBehaviour
        
         if (CheckCam == true)
         {
+            CameraFront.FrontCam = true;
             CheckCam = false;
         }
     }

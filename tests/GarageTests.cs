@@ -348,6 +348,10 @@ public class GarageTests
         Assert.DoesNotContain("Ad shown", log);
         Assert.False(PlayerPrefs.HasKey("HE"));
         Assert.False(video.Timer.activeSelf);
+
+        // Back online, the button takes the next tap.
+        Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
+        Assert.Contains("Ad shown: rewardedVideo", Log(() => video.FiveStarButton()));
         Assert.Empty(Engine.Errors);
     }
 

@@ -209,6 +209,8 @@ public class PlayTests : IDisposable
         Run(0.5f); True(On(a.Yellow, b.Yellow) && Off(a.Red, a.RedCollider, a.Green));
         Run(1); True(On(a.Green, a.L, b.Green) && Off(a.Yellow, b.Yellow));
         Run(6); True(On(a.T2, b.T2) && Off(a.T1, b.T1));
+        // Red stays once the cycle is over, on a device's uneven frames too.
+        for (int i = 0; i < 150; i++) { Frame(i % 3 == 0 ? 0.03f : 0.02f); True(On(a.Red, a.RedCollider, b.Red, b.RedCollider) && Off(a.Green, b.Green)); }
         var y = Make<TrafficRulesY>();
         y.Green.SetActive(false);
         Run(1.1f); True(On(y.Green) && Off(y.Yellow));
