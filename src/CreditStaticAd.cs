@@ -7,13 +7,6 @@ using UnityEngine.UI;
 using UnityEngine.SocialPlatforms.GameCenter;
 using UnityEngine.SocialPlatforms;
 
-public sealed class MonoPInvokeCallbackAttribute : System.Attribute
-{
-	public MonoPInvokeCallbackAttribute (System.Type type)
-	{
-	}
-}
-
 public class CreditStaticAd : MonoBehaviour
 {
 	public AudioClip Click;
