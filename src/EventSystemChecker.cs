@@ -8,14 +8,12 @@ public class EventSystemChecker : MonoBehaviour
 	{
 		// An EventSystem is created only when the scene has none, so UI input works and an
 		// existing one is kept.
-		UnityEngine.Object @object = UnityEngine.Object.FindObjectOfType<EventSystem>();
-		if (!@object)
+		if (!FindObjectOfType<EventSystem>())
 		{
-			GameObject gameObject = new GameObject("EventSystem");
-			gameObject.AddComponent<EventSystem>();
-			StandaloneInputModule standaloneInputModule = gameObject.AddComponent<StandaloneInputModule>();
-			standaloneInputModule.forceModuleActive = true;
-			gameObject.AddComponent<TouchInputModule>();
+			GameObject eventSystem = new GameObject("EventSystem");
+			eventSystem.AddComponent<EventSystem>();
+			eventSystem.AddComponent<StandaloneInputModule>().forceModuleActive = true;
+			eventSystem.AddComponent<TouchInputModule>();
 		}
 	}
 }

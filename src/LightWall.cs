@@ -8,19 +8,18 @@ public class LightWall : MonoBehaviour
 
 	private void Start()
 	{
-		this.renderer = base.GetComponent<Renderer>();
+		renderer = GetComponent<Renderer>();
 	}
 
 	private void Update()
 	{
-		bool keyDown = Input.GetKeyDown(KeyCode.L);
-		if (keyDown)
+		if (Input.GetKeyDown(KeyCode.L))
 		{
 			// Accessing renderer.material creates a per-object material copy. SetEmissive pushes
 			// the new colour into realtime GI so the wall lights its surroundings.
 			Color color = Color.white * Mathf.LinearToGammaSpace(4f);
-			this.renderer.material.SetColor("_EmissionColor", color);
-			DynamicGI.SetEmissive(this.renderer, color);
+			renderer.material.SetColor("_EmissionColor", color);
+			DynamicGI.SetEmissive(renderer, color);
 		}
 	}
 }

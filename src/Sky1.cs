@@ -6,11 +6,10 @@ public class Sky1 : MonoBehaviour
 
 	private void OnTriggerEnter(Collider col)
 	{
-		bool flag = col.gameObject.tag == "Player";
-		if (flag)
+		if (col.gameObject.tag == "Player")
 		{
 			// The skybox changes only on entry and is never switched back here.
-			RenderSettings.skybox = this.city;
+			RenderSettings.skybox = city;
 		}
 	}
 

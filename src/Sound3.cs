@@ -10,14 +10,13 @@ public class Sound3 : MonoBehaviour
 	{
 		// Only a stored 1 mutes the sound. A missing key reads 0, which means full volume. It is
 		// read every frame, so changes apply at once.
-		bool flag = PlayerPrefs.GetInt("S") == 1;
-		if (flag)
+		if (PlayerPrefs.GetInt("S") == 1)
 		{
-			base.GetComponent<AudioSource>().volume = 0f;
+			GetComponent<AudioSource>().volume = 0f;
 		}
 		else
 		{
-			base.GetComponent<AudioSource>().volume = 1f;
+			GetComponent<AudioSource>().volume = 1f;
 		}
 	}
 }
