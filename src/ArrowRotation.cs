@@ -16,9 +16,6 @@ public class ArrowRotation : MonoBehaviour
         if (PointCollection.ArrowRotationGameObject != null)
         {
             transform.LookAt(PointCollection.ArrowRotationGameObject.transform);
-            var TempPosition = transform.position;
-            TempPosition.x = 0;
-            TempPosition.y = 0;
         }
     }
 }

@@ -421,8 +421,7 @@ public class GambitAdsManager : MonoBehaviour
 
             if (Monetization.IsReady("video"))
             {
-                ShowAdPlacementContent ad = null;
-                ad = Monetization.GetPlacementContent("video") as ShowAdPlacementContent;
+                ShowAdPlacementContent ad = Monetization.GetPlacementContent("video") as ShowAdPlacementContent;
                 if (ad != null)
                 {
                     ad.Show();
@@ -447,8 +446,7 @@ public class GambitAdsManager : MonoBehaviour
         {
             if (Monetization.IsReady("video"))
             {
-                ShowAdPlacementContent ad = null;
-                ad = Monetization.GetPlacementContent("video") as ShowAdPlacementContent;
+                ShowAdPlacementContent ad = Monetization.GetPlacementContent("video") as ShowAdPlacementContent;
                 if (ad != null)
                 {
                     ad.Show();

@@ -27,7 +27,7 @@ public class GetandSetText : MonoBehaviour {
         // Sets "D1" to 1 and the static DriverPannel.check; the name is read back from storage so
         // the label matches what was saved.
         PlayerPrefs.SetInt("D1", 1);
-        PlayerPrefs.SetString("ShowName", DriverName.text.ToString());
+        PlayerPrefs.SetString("ShowName", DriverName.text);
         ShowName.text = PlayerPrefs.GetString("ShowName");
     }
 

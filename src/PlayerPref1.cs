@@ -8,13 +8,12 @@ public class PlayerPref1 : MonoBehaviour
     {
         if (col.gameObject.tag == "Player")
         {
-                AnalyticsResult analyticsResult;
                 string eventName = "Level1";
 
                 var eventData = new Dictionary<string, object>{
                     {"Level1Complete","Complete"},
                       };
-                analyticsResult = Analytics.CustomEvent(eventName, eventData);
+                Analytics.CustomEvent(eventName, eventData);
 
 
                 PlayerPrefs.SetInt("Lock2", 1);

@@ -8,13 +8,12 @@ public class PlayerPref10 : MonoBehaviour
     {
         if (col.gameObject.tag == "Player")
         {
-            AnalyticsResult analyticsResult;
             string eventName = "Level10";
 
             var eventData = new Dictionary<string, object>{
                     {"Level10Complete","Complete"},
                       };
-            analyticsResult = Analytics.CustomEvent(eventName, eventData);
+            Analytics.CustomEvent(eventName, eventData);
 
 
             PlayerPrefs.SetInt("Lock11", 1);

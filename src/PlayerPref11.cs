@@ -8,13 +8,12 @@ public class PlayerPref11 : MonoBehaviour
     {
         if (col.gameObject.tag == "Player")
         {
-            AnalyticsResult analyticsResult;
             string eventName = "Level11";
 
             var eventData = new Dictionary<string, object>{
                     {"Level11Complete","Complete"},
                       };
-            analyticsResult = Analytics.CustomEvent(eventName, eventData);
+            Analytics.CustomEvent(eventName, eventData);
 
 
             PlayerPrefs.SetInt("Lock12", 1);

@@ -8,13 +8,12 @@ public class PlayerPref12 : MonoBehaviour
     {
         if (col.gameObject.tag == "Player")
         {
-            AnalyticsResult analyticsResult;
             string eventName = "Level12";
 
             var eventData = new Dictionary<string, object>{
                     {"Level12Complete","Complete"},
                       };
-            analyticsResult = Analytics.CustomEvent(eventName, eventData);
+            Analytics.CustomEvent(eventName, eventData);
 
 
             PlayerPrefs.SetInt("Lock13", 1);

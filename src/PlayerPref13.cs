@@ -9,13 +9,12 @@ public class PlayerPref13 : MonoBehaviour
     {
         if (col.gameObject.tag == "Player")
         {
-            AnalyticsResult analyticsResult;
             string eventName = "Level13";
 
             var eventData = new Dictionary<string, object>{
                     {"Level13Complete","Complete"},
                       };
-            analyticsResult = Analytics.CustomEvent(eventName, eventData);
+            Analytics.CustomEvent(eventName, eventData);
 
 
             PlayerPrefs.SetInt("Lock14", 1);

@@ -8,13 +8,12 @@ public class PlayerPref6 : MonoBehaviour
     {
         if (col.gameObject.tag == "Player")
         {
-            AnalyticsResult analyticsResult;
             string eventName = "Level6";
 
             var eventData = new Dictionary<string, object>{
                     {"Level6Complete","Complete"},
                       };
-            analyticsResult = Analytics.CustomEvent(eventName, eventData);
+            Analytics.CustomEvent(eventName, eventData);
 
 
             PlayerPrefs.SetInt("Lock7", 1);

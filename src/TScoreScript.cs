@@ -12,6 +12,6 @@ public class TScoreScript : MonoBehaviour
     {
         // Shows only the number. A missing "P" key reads as 0, and new values appear on the next
         // frame.
-        GFullScore.text = string.Empty + PlayerPrefs.GetInt("P").ToString();
+        GFullScore.text = PlayerPrefs.GetInt("P").ToString();
     }
 }
